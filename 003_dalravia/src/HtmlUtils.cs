@@ -17,9 +17,7 @@ namespace dalravia
             sb.Append("<meta charset = \"UTF-8\" />");
             sb.Append("<style type=\"text/css\">img {vertical-align: middle;} body{font-family: \"Microsoft YaHei\";} p{margin: 0px;}</style>");
           
-            // The spaces in "inline - block" make the value invalid CSS, so browsers ignore that
-            // declaration.
-            sb.Append("<style type=\"text/css\">.img-wrap {display: inline - block;} .img-wrap img{max-width: 100%;vertical-align: middle;}</style>");
+            sb.Append("<style type=\"text/css\">.img-wrap {display: inline-block;} .img-wrap img{max-width: 100%;vertical-align: middle;}</style>");
             // Each image's first measured size is stored in "ow" and "oh" attributes, so later
             // calls scale from the original rather than from an already shrunk size. When left
             // plus width overflows the body, the width becomes body width minus left, and the
@@ -56,8 +54,7 @@ namespace dalravia
             // Nothing in the page calls resizeAll, so the host must invoke it after load or
             // resize.
             sb.Append("<script>function resizeAll(){resizeImg();resizeVideo();resizeAudio();}</script>");
-            // Emitted exactly as written, including the stray quote character in the body tag.
-            sb.Append("</head><body\">");
+            sb.Append("</head><body>");
             sb.Append(bodyContent);
             sb.Append("</body></html>");
             return sb.ToString();

@@ -36,12 +36,12 @@ namespace dalravia
 
             var abc = ExeCmd("\"" + hsPath + "\\hs_extract.bat\" \"" + sourceFilePath + "\"");
             int countx = 0;
-            // Polls for up to about 11 seconds until the extractor writes at least one file. The
-            // DirectoryInfo caches its Exists value, so a folder created after it was built is not
-            // seen without a Refresh.
+            // Polls for up to about 11 seconds until the extractor writes at least one file;
+            // Refresh lets the DirectoryInfo see a folder that the extractor created.
             while ((!dir_info.Exists || dir_info.GetFiles().Count() == 0) &&countx <= 10) {
                 countx++;
                 Thread.Sleep(1000);
+                dir_info.Refresh();
             }
 
             string icon_ico_path=null;

@@ -146,9 +146,6 @@ namespace dalravia
             win.DrawString(text, font, drawBrush, new PointF(20, textb - 20));
             win.DrawString(text, font, drawBrush, new PointF(textb - 100, textb - 20));
             win.Dispose();
-            // Writes the tile to a fixed cache file on every call; this throws if that folder does
-            // not exist.
-            b2.Save(Application.StartupPath + "\\cache\\game\\detail\\111.jpg");
             Graphics g = Graphics.FromImage(b);
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.High;
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
