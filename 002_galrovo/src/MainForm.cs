@@ -1,4 +1,5 @@
 using dalravia;
+using dratenix;
 using galrovo;
 using galrovo.ctrl;
 using galrovo.Properties;
@@ -73,7 +74,8 @@ namespace galrovo
                 picbGame.BackgroundImage = ImageUtils.LoadAbsoluteImage(HttpServer.SyncDownload(picPath, Application.StartupPath + "\\cache\\game\\head\\"
                     + MD5Utils.Md5(picPath) + picPath.Substring(picPath.LastIndexOf("."))));
             }
-           activeGame(1); 
+            if (GameUtils.isActive)
+                activeGame(GameUtils.activeType);
         }
 
         private void button1_Click(object sender, EventArgs e)

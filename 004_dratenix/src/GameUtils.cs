@@ -18,5 +18,9 @@ namespace dratenix
 		public static string activeCode = null;
 
 		public static JArray gameList = new JArray();
+
+		public static JObject user = null;
+
+		public static JObject game = null;
 	}
 }

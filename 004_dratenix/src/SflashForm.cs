@@ -81,6 +81,7 @@ namespace dratenix
                             if (checkMsg == null)
                             {
                                 GameUtils.isActive = true;
+                                GameUtils.user = userInfo;
                             }
                             else
                             {
