@@ -1,8 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using dalravia;
 using dratenix;
@@ -132,19 +130,35 @@ public class LauncherTests : IDisposable
     [Fact]
     public void StartGameRunsTheGameInItsFolder()
     {
-        string record = Path.Combine(Stub.tempDir(), "started.txt");
-        File.WriteAllText(Stub.appFile("testgame.exe"), "#!/bin/sh\npwd > " + record + "\n");
-        Process.Start("chmod", "+x " + Stub.appFile("testgame.exe")).WaitForExit();
+        string record = Stub.recordingProgram("testgame.exe");
         GameUtils.game["exePath"] = "testgame.exe";
         try
         {
             GameProcess.start();
-            for (int i = 0; i < 50 && !File.Exists(record); i++) Thread.Sleep(100);
-            Assert.Equal(Application.StartupPath, File.ReadAllText(record).Trim());
+            Assert.Equal(Application.StartupPath + "|", Stub.recorded(record));
         }
         finally
         {
             Stub.removeAppFiles("testgame.exe");
+        }
+    }
+
+    [Fact]
+    public void ViewAllGamesStartsTheBrowserWithTheState()
+    {
+        string record = Stub.recordingProgram("dratenix.exe");
+        GameUtils.isActive = true;
+        GameUtils.activeType = 2;
+        MainForm form = new MainForm();
+        try
+        {
+            Stub.click(form, "lblAllGame_Click");
+            Assert.EndsWith("|True 2", Stub.recorded(record));
+        }
+        finally
+        {
+            form.Close();
+            Stub.removeAppFiles("dratenix.exe");
         }
     }
 

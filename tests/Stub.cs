@@ -100,6 +100,24 @@ public static class Stub
         return texts;
     }
 
+    /// <summary>
+    /// Puts a program of the test's own beside the programs; once started, it records
+    /// "working folder|its arguments", which <see cref="recorded"/> waits for.
+    /// </summary>
+    public static string recordingProgram(string name)
+    {
+        string record = Path.Combine(tempDir(), "record.txt");
+        File.WriteAllText(appFile(name), "#!/bin/sh\necho \"$(pwd)|$*\" > " + record + "\n");
+        System.Diagnostics.Process.Start("chmod", "+x " + appFile(name)).WaitForExit();
+        return record;
+    }
+
+    public static string recorded(string record)
+    {
+        for (int i = 0; i < 50 && !File.Exists(record); i++) System.Threading.Thread.Sleep(100);
+        return File.ReadAllText(record).Trim();
+    }
+
     /// <summary>Calls a form's private event handler as a click would.</summary>
     public static void click(object form, string handler)
     {

@@ -13,7 +13,7 @@ namespace galrovo
         /// </summary>
         public static void start()
         {
-            string exePath = Application.StartupPath + "\\" + GameUtils.game["exePath"];
+            string exePath = Path.Combine(Application.StartupPath, GameUtils.game["exePath"].ToString());
             try
             {
                 Process.Start(new ProcessStartInfo { FileName = exePath, WorkingDirectory = Path.GetDirectoryName(exePath), UseShellExecute = false });

@@ -238,7 +238,7 @@ namespace galrovo
             try
             {
                 System.Diagnostics.Process proc = new System.Diagnostics.Process();
-                proc.StartInfo.FileName = Application.StartupPath + "\\dratenix.exe";
+                proc.StartInfo.FileName = Path.Combine(Application.StartupPath, "dratenix.exe");
                 proc.StartInfo.Arguments = GameUtils.isActive.ToString()+" "+GameUtils.activeType;   //设置运行参数
                 proc.Start(); 
             }

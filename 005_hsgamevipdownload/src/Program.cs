@@ -1,6 +1,7 @@
 namespace hsgame_vip_download
 {
     using dalravia;
+    using dratenix;
     using galrovo;
     using System;
     using System.Diagnostics;
@@ -14,7 +15,7 @@ namespace hsgame_vip_download
             DialogResult result;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            result = new SflashForm().ShowDialog();
+            result = new SflashForm(true).ShowDialog();
             // Only Abort ends the program here; other splash results continue to activation and
             // launch.
             if (result == DialogResult.Abort)
@@ -40,7 +41,7 @@ namespace hsgame_vip_download
             try
             {
                 Process process = new Process();
-                process.StartInfo.FileName = Application.StartupPath + @"\dratenix.exe";
+                process.StartInfo.FileName = System.IO.Path.Combine(Application.StartupPath, "dratenix.exe");
                 // Arguments use bool.ToString, so an activated client passes "True 1 False".
                 process.StartInfo.Arguments = GameUtils.isActive.ToString() + " " + GameUtils.activeType + " " + false.ToString();
                 process.Start();
