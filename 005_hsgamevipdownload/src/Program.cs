@@ -35,7 +35,7 @@ namespace hsgame_vip_download
                     GameUtils.isActive = true;
                     GameUtils.activeType = 1;
                     // Only a Yes result saves the activation.
-                    InIHelper.WriteConfig(Application.StartupPath + @"\hsgame.ini", "config", "activeType", "1");
+                    InIHelper.WriteConfig(Application.StartupPath + @"\solravia.ini", "config", "activeType", "1");
                 }
             }
             try
