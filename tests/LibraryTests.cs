@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using dalravia;
 using GALVIFEN.Core;
 using Newtonsoft.Json;
@@ -154,17 +155,17 @@ public class LibraryTests
     public void ReplaceIconUsesTheExtractedIconThroughTheShell()
     {
         string hs = Stub.tempDir();
-        File.WriteAllText(Path.Combine(hs, "hs_extract.bat"), "#!/bin/sh\nmkdir -p \"$(dirname \"$0\")/icons\" && cp \"$1\" \"$(dirname \"$0\")/icons/extracted.ico\"\n");
+        // The extractor also writes more to standard error than a pipe holds.
+        File.WriteAllText(Path.Combine(hs, "hs_extract.bat"), "#!/bin/sh\nhead -c 200000 /dev/zero >&2\nmkdir -p \"$(dirname \"$0\")/icons\" && cp \"$1\" \"$(dirname \"$0\")/icons/extracted.ico\"\n");
         File.WriteAllText(Path.Combine(hs, "hs_replace_icon.bat"), "#!/bin/sh\nprintf '%s' \"$3\" > \"$2\"\n");
         Process.Start("chmod", "+x " + hs + "/hs_extract.bat " + hs + "/hs_replace_icon.bat").WaitForExit();
         string source = Path.Combine(hs, "game.exe");
         File.WriteAllText(source, "exe");
         string target = Path.Combine(hs, "out.exe");
 
-        Stopwatch watch = Stopwatch.StartNew();
-        Assert.True(IconUtils.replaceIcon(hs, source, source, target));
+        Task<bool> call = Task.Run(() => IconUtils.replaceIcon(hs, source, source, target));
+        Assert.True(call.Wait(TimeSpan.FromSeconds(10)) && call.Result);
         Assert.EndsWith("icons/extracted.ico", File.ReadAllText(target).Replace('\\', '/'));
-        Assert.True(watch.Elapsed.TotalSeconds < 10);
         Assert.False(IconUtils.replaceIcon(hs, source + "\"", source, target));
     }
 

@@ -75,13 +75,17 @@ namespace dalravia
         }
         private static string ExeCmd(string cmd)
         {
-            Process p = new Process { StartInfo = { FileName = "cmd.exe", UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, CreateNoWindow = true } };
-            p.Start();
-            // Appending "&exit" ends the shell after the command, so ReadToEnd can return.
-            cmd = string.IsNullOrEmpty(cmd) ? "exit" : string.Format("{0}&exit", cmd);
-            p.StandardInput.WriteLine(cmd);
-            p.StandardInput.AutoFlush = true;
-            return p.StandardOutput.ReadToEnd();
+            using (Process p = new Process { StartInfo = { FileName = "cmd.exe", UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, CreateNoWindow = true } })
+            {
+                p.Start();
+                // Standard error is drained as it comes, so a full pipe can't stop the command.
+                p.BeginErrorReadLine();
+                // Appending "&exit" ends the shell after the command, so ReadToEnd can return.
+                cmd = string.IsNullOrEmpty(cmd) ? "exit" : string.Format("{0}&exit", cmd);
+                p.StandardInput.WriteLine(cmd);
+                p.StandardInput.AutoFlush = true;
+                return p.StandardOutput.ReadToEnd();
+            }
         }
     }
 }

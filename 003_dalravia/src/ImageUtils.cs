@@ -146,6 +146,8 @@ namespace dalravia
             win.DrawString(text, font, drawBrush, new PointF(20, textb - 20));
             win.DrawString(text, font, drawBrush, new PointF(textb - 100, textb - 20));
             win.Dispose();
+            font.Dispose();
+            drawBrush.Dispose();
             Graphics g = Graphics.FromImage(b);
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.High;
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
@@ -160,6 +162,7 @@ namespace dalravia
             }
            
             g.Dispose();
+            b2.Dispose();
             return b;
         }
 
