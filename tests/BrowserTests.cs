@@ -1,4 +1,6 @@
+using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using dalravia;
 using dratenix;
@@ -26,6 +28,12 @@ public class BrowserTests
             new SflashForm(true, false).ShowDialog();
             Assert.Equal(1, GameUtils.activeType);
             Assert.False(GameUtils.isActive);
+
+            // With the server down, the splash says so and answers Abort.
+            BaseConfig.apiHost = "http://localhost:1";
+            DialogResult result = DialogResult.None;
+            Assert.Equal(new[] { "获取游戏数据失败，请检查网络后重试" }, Stub.answering(DialogResult.OK, () => result = new SflashForm(true, false).ShowDialog()));
+            Assert.Equal(DialogResult.Abort, result);
         }
         finally
         {
@@ -55,5 +63,22 @@ public class BrowserTests
         Stub.click(form, "btnQuery_Click");
         Assert.Equal(GameUtils.gameList.Count, games.Items.Count);
         form.Close();
+    }
+
+    [Fact]
+    public void TestFormShowsItsTextOnTheScreen()
+    {
+        TestForm form = new TestForm();
+        form.Show();
+        for (int i = 0; i < 20; i++)
+        {
+            Application.DoEvents();
+            Thread.Sleep(50);
+        }
+        Rectangle area = form.RectangleToScreen(form.ClientRectangle);
+        Bitmap shot = new Bitmap(area.Width, 60);
+        Graphics.FromImage(shot).CopyFromScreen(area.Location, Point.Empty, shot.Size);
+        form.Close();
+        Assert.Contains(Enumerable.Range(0, shot.Width * 60), i => shot.GetPixel(i % shot.Width, i / shot.Width).ToArgb() != form.BackColor.ToArgb());
     }
 }

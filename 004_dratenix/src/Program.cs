@@ -23,7 +23,7 @@ namespace dratenix
 			// The list includes this process, so more than one means another copy is running.
 			if (proList.Length > 1) {
 				try {
-					IntPtr h = (IntPtr)proList[0].MainWindowHandle;
+					IntPtr h = (IntPtr)(proList[0].Id == Process.GetCurrentProcess().Id ? proList[1] : proList[0]).MainWindowHandle;
 					SwitchToThisWindow(h, true);
 					Application.Exit();
 				} catch (Exception) {

@@ -129,6 +129,11 @@ namespace dratenix
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show("获取游戏数据失败，请检查网络后重试", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.DialogResult = DialogResult.Abort;
+            }
             this.Close();
         }
 
@@ -221,7 +226,8 @@ namespace dratenix
 
         private void TestForm_Load(object sender, EventArgs e)
         {
-            this.Render();
+            // Drawn on each paint: what Load draws is erased when the form first shows.
+            this.Paint += (s, pe) => this.Render();
         }
 
         private SolidBrush RndBrush(Color BackColor, Random rnd)
@@ -266,10 +272,15 @@ namespace dratenix
                 {
                     g.TranslateTransform(left + sizef.Width / 2, sizef.Height / 2);
                     g.RotateTransform((float)(rnd.NextDouble() * manpo * 2 - manpo));
-                    g.DrawString(k, font, RndBrush(BackColor, rnd), new PointF(-sizef.Width / 2, -sizef.Height / 2));
+                    using (SolidBrush brush = RndBrush(BackColor, rnd))
+                    {
+                        g.DrawString(k, font, brush, new PointF(-sizef.Width / 2, -sizef.Height / 2));
+                    }
                     left += sizef.Width;
                 }
             }
+            font.Dispose();
+            g.Dispose();
         }
     }
 }
