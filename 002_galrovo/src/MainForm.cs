@@ -53,6 +53,7 @@ namespace galrovo
         {
             LoginForm LoginForm = new LoginForm();
             DialogResult dr = LoginForm.ShowDialog();
+            LoginForm.Dispose();
             if(DialogResult.Yes.Equals(dr))
             {
                 if(GameUtils.user != null)
@@ -185,6 +186,7 @@ namespace galrovo
         {
             DescShowForm descForm = new DescShowForm("必看说明/中文设置", GameUtils.game["readmeUrl"].ToString());
             descForm.ShowDialog();
+            descForm.Dispose();
         }
 
         private void picbBuyVip_Click(object sender, EventArgs e)
@@ -218,6 +220,7 @@ namespace galrovo
         {
             DescShowForm descForm = new DescShowForm("加入我们", GameUtils.gameConfig["joinUsUrl"].ToString());
             descForm.ShowDialog();
+            descForm.Dispose();
         }
 
         private void lblQuestion_Click(object sender, EventArgs e)
